@@ -179,6 +179,12 @@ public class ButtonUtility : MonoBehaviour {
 
 		}
 
+		else if(gameObject.name.StartsWith("BotonRespuesta")){
+
+			GameObject.Find("Main Camera").SendMessage("responder", gameObject);
+
+		}
+
 		else if (gameObject.name=="ButonC"){
 
 			gameObject.SendMessage("goToPlay");

@@ -393,6 +393,11 @@ public class EstadoJuego : MonoBehaviour {
 		archivo.Close ();
 		
 		if(guardarEnLaNube){
+			Social.ReportScore(calcularPuntuacionTotal(), MyString.leadBoardTerceraTemporada, (bool success) => {
+				if(success){
+					evento(Event.score_publicado, "Google");
+				}
+			});
 		}
 	}
 
