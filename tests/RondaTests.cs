@@ -74,6 +74,7 @@ public class RondaTests
 		Juego.jugarRonda(20);
 		Assert.Equal(PreguntaContainer.Load("preguntaone").preguntas.Count, Juego.estado.totalCorrectas);
 		Assert.Equal("ResultadoScene", Motor.escenaActual);
+		Assert.Empty(Juego.errores);
 	}
 
 	[Fact]
