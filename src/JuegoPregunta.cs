@@ -45,7 +45,7 @@ public class JuegoPregunta : MonoBehaviour {
 		// The countdown runs only while the answers are enabled; at 0 the question counts as wrong.
 		if(habilitado) {
 			tiempoPregunta += Time.deltaTime;
-			textTiempo.text = string.Empty + Mathf.Round(EstadoJuego.estadoJuego.tiempoMaximo - tiempoPregunta);
+			textTiempo.text = string.Empty + (int)Mathf.Round(EstadoJuego.estadoJuego.tiempoMaximo - tiempoPregunta);
 			if(tiempoPregunta >= EstadoJuego.estadoJuego.tiempoMaximo)
 				responder(null);
 		}
