@@ -43,11 +43,22 @@ public static class Juego
 		get { return Motor.registro.Where(l => l.StartsWith("Error")).ToArray(); }
 	}
 
-	// Taps the right answer, or a wrong one, of the question on screen, found in its file.
+	// The question on screen, found in its file.
+	public static Pregunta pregunta()
+	{
+		return PreguntaContainer.Load(estado.fileXml()).preguntas.First(q => q.p == texto("cuadroPregunta/textPregunta"));
+	}
+
+	// The answer button that shows the right answer, or a wrong one.
+	public static string boton(bool correcta)
+	{
+		string r = pregunta().r;
+		return new[] { 1, 2, 3 }.Select(i => "BotonRespuesta" + i).First(b => (texto(b + "/texto") == r) == correcta);
+	}
+
 	public static void responder(bool correcta)
 	{
-		Pregunta p = PreguntaContainer.Load(estado.fileXml()).preguntas.First(q => q.p == texto("cuadroPregunta/textPregunta"));
-		ejecutar("tap " + new[] { 1, 2, 3 }.Select(i => "BotonRespuesta" + i).First(b => (texto(b + "/texto") == p.r) == correcta));
+		ejecutar("tap " + boton(correcta));
 	}
 
 	// From the main menu into a competitive round of that category.

@@ -110,8 +110,7 @@ public class MenuTests
 		Assert.True(Juego.vio("[URL] https://play.google.com/store/apps/details?id=com.lorrevo.glotones"));
 
 		Juego.jugarCategoria("principiante");
-		Pregunta pregunta = PreguntaContainer.Load("preguntaone").preguntas.First(p => p.p == Juego.texto("cuadroPregunta/textPregunta"));
-		Juego.ejecutar("touch " + new[] { "BotonRespuesta1", "BotonRespuesta2", "BotonRespuesta3" }.First(b => Juego.texto(b + "/texto") == pregunta.r));
+		Juego.ejecutar("touch " + Juego.boton(true));
 		Assert.Equal(1, Juego.estado.totalCorrectas);
 	}
 

@@ -95,7 +95,7 @@ public class RondaTests
 	{
 		Juego.iniciar();
 		Juego.jugarCategoria("principiante");
-		Pregunta pregunta = PreguntaContainer.Load("preguntaone").preguntas.First(p => p.p == Juego.texto("cuadroPregunta/textPregunta"));
+		Pregunta pregunta = Juego.pregunta();
 		Juego.ejecutar("tap butonPista");
 		Assert.Equal(2, Juego.estado.pistasDisponibles);
 		Assert.Equal(MyString.Pista + pregunta.c, Juego.texto("DialogInfoPista/textPista"));
