@@ -407,10 +407,10 @@ public class EstadoJuego : MonoBehaviour {
 		if (File.Exists (rutaArchivo)) {
 			BinaryFormatter formatter = new BinaryFormatter ();
 			// The binder rejects any type other than DatosAGuardar with a SerializationException,
-			// which is not caught here.
+			// which is caught below with that of a corrupt or older file: the scores stay at zero.
 			formatter.Binder = new DatosAGuardarBinder ();
 			FileStream archivo = File.Open (rutaArchivo, FileMode.Open);
-
+			try {
 			DatosAGuardar datos = (DatosAGuardar)formatter.Deserialize (archivo); 
 
 			ScorePrincipiante = datos.ScorePrincipiante;
@@ -420,8 +420,10 @@ public class EstadoJuego : MonoBehaviour {
 			ScoreQuienDijo    = datos.ScoreQuienDijo;
 			ScoreExperto      = datos.ScoreExperto;
 			ScoreMaster       = datos.ScoreMaster;
-
+			} catch (SerializationException) {
+			} finally {
 			archivo.Close();
+			}
 		}
 		else
 		{

@@ -46,17 +46,39 @@ public class EstadoJuegoTests
 		Assert.Equal("star3", Escenas.buscar("principiante/ButonC/stars").GetComponent<SpriteRenderer>().sprite.name);
 	}
 
-	[Fact]
-	public void CargarRechazaUnArchivoDeOtroTipo()
+	// A file of another type, which the binder rejects, and a cut-off save: each loads as no save,
+	// the start goes on to sign-in, and a round saves over it.
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void CargarRechazaUnArchivoDeOtroTipoODanado(bool cortado)
 	{
 		string carpeta = Directory.CreateTempSubdirectory().FullName;
-		using (FileStream archivo = File.Create(Path.Combine(carpeta, "datos.dat")))
-			new BinaryFormatter().Serialize(archivo, new ArrayList { 7 });
+		string ruta = Path.Combine(carpeta, "datos.dat");
+		if (cortado)
+		{
+			Juego.iniciar(carpeta);
+			Juego.estado.ScorePrincipiante = 7;
+			Juego.estado.Guardar(false);
+			File.WriteAllBytes(ruta, File.ReadAllBytes(ruta)[..40]);
+		}
+		else
+		{
+			using (FileStream archivo = File.Create(ruta))
+				new BinaryFormatter().Serialize(archivo, new ArrayList { 7 });
+		}
 
 		Juego.iniciar(carpeta);
 
-		Assert.Contains(Juego.errores, l => l.StartsWith("Error: SerializationException: Tipo no permitido: System.Collections.ArrayList"));
+		Assert.Empty(Juego.errores);
+		Assert.True(Juego.vio("[Play Games] silent sign-in: not signed in"));
 		Assert.Equal(0, Juego.estado.ScorePrincipiante);
+		Assert.True(Juego.estado.isActivePrincipiante);
+		Juego.jugarCategoria("principiante");
+		Juego.jugarRonda(1);
+		Assert.Empty(Juego.errores);
+		Juego.iniciar(carpeta);
+		Assert.Equal(1, Juego.estado.ScorePrincipiante);
 	}
 
 	[Fact]
