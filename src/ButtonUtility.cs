@@ -781,23 +781,23 @@ public class ButtonUtility : MonoBehaviour {
 	/// </summary>
 	void shareApp(int puntuacion){
 
-		AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
+		using AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
 
-		AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
+		using AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
 
 		// An ACTION_SEND intent with the text/plain type lets the system offer every app that
 		// accepts shared text.
-		intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND"));
-		intentObject.Call<AndroidJavaObject>("setType", "text/plain");
+		intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND")).Dispose();
+		intentObject.Call<AndroidJavaObject>("setType", "text/plain").Dispose();
 
-		intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), "The Master of the Bible!");
+		intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), "The Master of the Bible!").Dispose();
 
 		// The score is joined into the message as a plain integer, with the store link at the end.
-		intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), "This Game is Amazing, my score is: "+puntuacion +"  ,  try to get more score than me, if you can. https://play.google.com/store/apps/details?id=com.lorrevo.elmasterdelabibliaeng");
+		intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), "This Game is Amazing, my score is: "+puntuacion +"  ,  try to get more score than me, if you can. https://play.google.com/store/apps/details?id=com.lorrevo.elmasterdelabibliaeng").Dispose();
 
-		AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		using AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 
-		AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
+		using AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
 		
 		// The intent starts from Unity's current activity, which hands control to the chooser that
 		// Android shows.

@@ -7,7 +7,7 @@ public class TestGUI : MonoBehaviour
 		// The trailing 5 passed below matches the five-second delay named on this button.
 		if (GUI.Button(new Rect(5f, 5f, 300f, 100f), "Send Notification in 5 seconds"))
 		{
-			AndroidJavaObject androidJavaObject = new AndroidJavaObject("com.zeljkosassets.notifications.Notifier", new object[0]);
+			using AndroidJavaObject androidJavaObject = new AndroidJavaObject("com.zeljkosassets.notifications.Notifier", new object[0]);
 			androidJavaObject.CallStatic("sendNotification", new object[]
 			{
 				"Test Name",

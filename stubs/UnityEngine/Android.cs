@@ -1,11 +1,13 @@
 // Stand-in for Unity's Java bridge on an Android device, not the device: each Java call that the
 // game would make is logged. A static string field reads as its qualified name; a static object
-// field as an object of that name.
+// field as an object of that name, and an object that a call returns as one named after the call.
+// Each object holds a Java reference until it is disposed, which is logged too.
+using System;
 using System.Linq;
 
 namespace UnityEngine
 {
-	public class AndroidJavaObject
+	public class AndroidJavaObject : IDisposable
 	{
 		protected string nombre;
 
@@ -27,6 +29,8 @@ namespace UnityEngine
 		public T Call<T>(string methodName, params object[] args)
 		{
 			Call(methodName, args);
+			if (typeof(T) == typeof(AndroidJavaObject))
+				return (T)(object)new AndroidJavaObject { nombre = nombre + "." + methodName + "()" };
 			return default(T);
 		}
 
@@ -41,6 +45,11 @@ namespace UnityEngine
 			if (typeof(T) == typeof(string))
 				return (T)(object)campo;
 			return (T)(object)new AndroidJavaObject { nombre = campo };
+		}
+
+		public void Dispose()
+		{
+			Motor.escribir("[Android] release " + nombre);
 		}
 
 		public override string ToString()
