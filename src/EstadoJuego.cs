@@ -115,8 +115,6 @@ public class EstadoJuego : MonoBehaviour {
 	public bool isPlaying = false;
 	public bool isModoGame = false;
 
-	private static Action<bool> 					ct; 
-
 	/// <summary>
 	/// Each Event value maps to one fixed analytics category, and Action is sent as the event
 	/// action. googleAnalytics must be assigned before this is called.
