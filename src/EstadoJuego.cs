@@ -258,28 +258,28 @@ public class EstadoJuego : MonoBehaviour {
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			print("Esc");
-			int nSpaces = listVentanasAbiertas.Count;
+			int nVentanas = listVentanasAbiertas.Count;
 
 			if(isPlaying)//estoy en juego
 			{
 				//si hay ventanas abiertas  verificamos cual es para cerrarla, y poner jugando o pausa 
-				if(nSpaces != 0)
+				if(nVentanas != 0)
 				{
 					// On the question panel, back asks to confirm leaving instead of closing it,
 					// and disables the answer buttons while the dialog is shown.
-					if(listVentanasAbiertas[nSpaces-1].ToString() == "cuadroPregunta")
+					if(listVentanasAbiertas[nVentanas-1].ToString() == "cuadroPregunta")
 					{
 						GameObject.Find("DialogInfoExit").SendMessage("moveInScreen");
 						GameObject.Find("Main Camera").SendMessage("inhabilitarBotonesRespuesta");//inhabilitar peguntas
 					}
-					else if(listVentanasAbiertas[nSpaces-1].ToString() == "bgDialogo")
+					else if(listVentanasAbiertas[nVentanas-1].ToString() == "bgDialogo")
 					{
 						GameObject.Find("bgDialogo").SendMessage("moveOutScreen");
 						GameObject.Find("Main Camera").SendMessage("setNextPregunta");
 					}
 					else
 					{
-						GameObject.Find(listVentanasAbiertas[nSpaces-1].ToString()).SendMessage("moveOutScreen");
+						GameObject.Find(listVentanasAbiertas[nVentanas-1].ToString()).SendMessage("moveOutScreen");
 						GameObject.Find("Main Camera").SendMessage("habilitarBotones");//habilitar peguntas
 					}
 				}
@@ -292,7 +292,7 @@ public class EstadoJuego : MonoBehaviour {
 			else
 			{
 				//si no hay ninguna ventana abierta abro la del menu de salir "Deseas s
-				if(nSpaces == 0)
+				if(nVentanas == 0)
 				{
 
 					print("Size 0");
@@ -313,25 +313,25 @@ public class EstadoJuego : MonoBehaviour {
 				}
 				else
 				{
-					if(listVentanasAbiertas[nSpaces-1].ToString() == "backgroudSeleccion")
+					if(listVentanasAbiertas[nVentanas-1].ToString() == "backgroudSeleccion")
 					{
 						GameObject.Find("backGroudSlide").SendMessage("setearMovimiento");
 						GameObject.Find("backgroudSeleccion").SendMessage("moveOutScreen");
 						estadoJuego.googleAnalytics.LogScreen("Eng Master Seleccion Modo Juego ES T3");
 						GameObject.Find("Main Camera").SendMessage("onBanner");
 					}
-					else if(listVentanasAbiertas[nSpaces-1].ToString() == "DialogInfoMult")
+					else if(listVentanasAbiertas[nVentanas-1].ToString() == "DialogInfoMult")
 					{
 						GameObject.Find("DialogInfoMult").SendMessage("moveOutScreen");
 						GameObject.Find("Main Camera").SendMessage("offBanner");
 
 					}
-					else if(listVentanasAbiertas[nSpaces-1].ToString() == "DialogInfoBrasil")
+					else if(listVentanasAbiertas[nVentanas-1].ToString() == "DialogInfoBrasil")
 					{
 						GameObject.Find("DialogInfoBrasil").SendMessage("moveOutScreen");
 						GameObject.Find("Main Camera").SendMessage("offBanner");
 					}
-					else if(listVentanasAbiertas[nSpaces-1].ToString() == "PanelConsejo")
+					else if(listVentanasAbiertas[nVentanas-1].ToString() == "PanelConsejo")
 					{
 						GameObject.Find("PanelConsejo").SendMessage("moveOutScreen");
 						GameObject.Find("butonTryAgian").SendMessage("moveInScreen");
@@ -345,12 +345,12 @@ public class EstadoJuego : MonoBehaviour {
 							EasyGoogleMobileAds.GetInterstitialManager().ShowInterstitial();
 						}
 					}
-					else if(listVentanasAbiertas[nSpaces-1].ToString() == "backGroudSlide")
+					else if(listVentanasAbiertas[nVentanas-1].ToString() == "backGroudSlide")
 					{
 						GameObject.Find("backGroudSlide").SendMessage("setearMovimiento");
 						// This is the only branch that removes an entry from the list in this
 						// method.
-						listVentanasAbiertas.RemoveAt(nSpaces-1);
+						listVentanasAbiertas.RemoveAt(nVentanas-1);
 						GameObject.Find("backgroudSeleccion").SendMessage("moveOutScreen");
 						estadoJuego.googleAnalytics.LogScreen("Eng Master Seleccion Modo Juego ES T3");
 						GameObject.Find("Main Camera").SendMessage("onBanner");
@@ -358,8 +358,8 @@ public class EstadoJuego : MonoBehaviour {
 
 					else    //Quito ultima Ventana abierta
 					{
-						print( listVentanasAbiertas[nSpaces-1].ToString());
-						GameObject.Find(listVentanasAbiertas[nSpaces-1].ToString()).SendMessage("moveOutScreen");
+						print( listVentanasAbiertas[nVentanas-1].ToString());
+						GameObject.Find(listVentanasAbiertas[nVentanas-1].ToString()).SendMessage("moveOutScreen");
 					}
 				}
 			}
