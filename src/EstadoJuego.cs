@@ -116,42 +116,42 @@ public class EstadoJuego : MonoBehaviour {
 	public bool isModoGame = false;
 
 	/// <summary>
-	/// Each Event value maps to one fixed analytics category, and Action is sent as the event
+	/// Each Event value maps to one fixed analytics category, and accion is sent as the event
 	/// action. googleAnalytics must be assigned before this is called.
 	/// </summary>
-	public void evento(Event evento, string Action)
+	public void evento(Event evento, string accion)
 	{
 		switch(evento)
 		{
 			case Event.score_publicado:
 				googleAnalytics.LogEvent(new EventHitBuilder().
 				                         SetEventCategory("Score_Publicado")
-				                         .SetEventAction(Action));
+				                         .SetEventAction(accion));
 				break;
 			case Event.pantalla:
 				googleAnalytics.LogEvent(new EventHitBuilder().
 				                         SetEventCategory("Pantalla")
-				                         .SetEventAction(Action));
+				                         .SetEventAction(accion));
 				break;
 			case Event.desbloqueo:
 				googleAnalytics.LogEvent(new EventHitBuilder().
 				                         SetEventCategory("Desbloqueo_Categoria")
-				                         .SetEventAction(Action));
+				                         .SetEventAction(accion));
 				break;
 			case Event.login:
 				googleAnalytics.LogEvent(new EventHitBuilder().
 				                         SetEventCategory("Login")
-				                         .SetEventAction(Action));
+				                         .SetEventAction(accion));
 				break;
 			case Event.categoria_seleccionada:
 				googleAnalytics.LogEvent(new EventHitBuilder().
 				                         SetEventCategory("Categoria_Seleccionada")
-				                         .SetEventAction(Action));
+				                         .SetEventAction(accion));
 				break;
 			case Event.button:
 				googleAnalytics.LogEvent(new EventHitBuilder().
 				                         SetEventCategory("Button")
-				                         .SetEventAction(Action));
+				                         .SetEventAction(accion));
 				break;
 
 
