@@ -22,7 +22,7 @@ public class ButtonUtility : MonoBehaviour {
 
 	void Start () {
 
-		srcClickButton = gameObject.AddComponent<AudioSource>() as AudioSource;
+		srcClickButton = gameObject.AddComponent<AudioSource>();
 
 		AudioClip myAudioClip = Resources.Load("sound/click", typeof(AudioClip))as AudioClip;
 
