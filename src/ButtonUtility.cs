@@ -169,7 +169,7 @@ public class ButtonUtility : MonoBehaviour {
 			srcClickButton.Play();
 		}
 		
-		transform.localScale+=new Vector3(-desiredScale,-desiredScale,0);//vuelve al tama√±o original
+		transform.localScale+=new Vector3(-desiredScale,-desiredScale,0);//vuelve al tamaño original
 
 		if(gameObject.name=="buttonContinuar"){
 
