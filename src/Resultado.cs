@@ -80,24 +80,24 @@ public class Resultado : MonoBehaviour
 		textTiempoUsado.text = minuto + ":" + segundo.ToString("00");
 		// A new AudioSource is added each time this method runs.
 		soundResult = gameObject.AddComponent<AudioSource> ();
-        AudioClip r;
+        AudioClip sonido;
         // A tie counts as a loss: 5 right and 5 wrong shows the sad face.
         if (EstadoJuego.estadoJuego.totalCorrectas <= EstadoJuego.estadoJuego.totalIncorrectas)
         {
             charaterHappy.GetComponent<SpriteRenderer>().sprite = charaterSad;
-            r = Resources.Load("sound/fail_resultado", typeof(AudioClip)) as AudioClip;
+            sonido = Resources.Load("sound/fail_resultado", typeof(AudioClip)) as AudioClip;
             // Range with int bounds excludes 3, so only tips 0 to 2 are ever chosen.
             textconsejo.text = MyString.consejosLoser[UnityEngine.Random.Range(0, 3)];
         }
         else {
-            r = Resources.Load("sound/aplauso", typeof(AudioClip)) as AudioClip;
+            sonido = Resources.Load("sound/aplauso", typeof(AudioClip)) as AudioClip;
             textconsejo.text = MyString.consejosWin[UnityEngine.Random.Range(0, 3)];
         }
         // GameObject.Find only sees an active object named PanelConsejo; without one, this call
         // throws.
         GameObject.Find("PanelConsejo").SendMessage("moveInScreen");
 
-        soundResult.clip = r;
+        soundResult.clip = sonido;
 		// The clip is always assigned; only playback depends on the sound setting.
 		if(EstadoJuego.estadoJuego.soundActive)
 		soundResult.Play ();
